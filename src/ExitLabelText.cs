@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class ExitLabelText : MonoBehaviour 
+{
+	#region standart													
+	#endregion
+
+	#region private
+	void Start()
+	{
+		GetComponent<UILabel>().text = Words.want_exit;
+	}
+	#endregion
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// Runs toward its target, but only while the animator is in a nonzero action.
+/// </summary>
+public class Ghost20_Goat : Ghost
+{
+	public Ghost20_Goat (int level, float chance, int id, int clss, GameObject obj)
+		: base (level, chance, id, clss, obj)
+	{
+		_move = new Run ();
+		GameEventManager.sendGameObject += GetObjectToAnimate;
+	}
+
+	~Ghost20_Goat ()
+	{
+		GameEventManager.sendGameObject -= GetObjectToAnimate;
+	}
+
+
+	public override void Update ()
+	{
+		// Animator action 0 holds it in place; any other action makes it run.
+		if (_a.GetInteger ("Action") != 0)
+			_move.DoMove (_tr, _targetPos);
+	}
+}

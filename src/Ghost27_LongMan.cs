@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// Stands in place and keeps turning to face the origin.
+/// </summary>
+public class Ghost27_LongMan : Ghost
+{
+	public Ghost27_LongMan (int level, float chance, int id, int clss, GameObject obj)
+		: base (level, chance, id, clss, obj)
+	{
+		_move = new StandAndLook ();
+		GameEventManager.sendGameObject += GetObjectToAnimate;
+	}
+
+	~Ghost27_LongMan ()
+	{
+		GameEventManager.sendGameObject -= GetObjectToAnimate;
+	}
+
+
+
+	public override void Update ()
+	{
+		_move.DoMove (_tr, _targetPos);
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class WeaponsText : MonoBehaviour {
+
+	void Start () {
+		GetComponent<UILabel>().text = Words.weapons;
+	}
+}
