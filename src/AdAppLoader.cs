@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections;
-using AMEvents.Ad;
+using static AMEvents.Ad;
 
 public class AdAppLoader : MonoBehaviour
 {

@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using Dormemex;
 
 /// <summary>
 /// Builds the bestiary list by cloning one template row per ghost, then fills caught entries.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Dormemex;
 
 public class HardwareBackButChecker : MonoBehaviour 
 {

@@ -1,0 +1,53 @@
+// Stand-in for NGUI's layout parts (UITable, UIScrollView, UICenterOnClick): the table stacks its
+// active children in a column, and a centre-on-click item scrolls its scroll view to bring it to
+// the centre.
+using UnityEngine;
+
+public class UITable : MonoBehaviour
+{
+	public Vector2 padding;
+
+	/// <summary>Places the active children one under another, top down, by their widgets' height.</summary>
+	public void Reposition()
+	{
+		float y = 0f;
+		foreach (Transform child in transform)
+		{
+			if (!child.gameObject.activeSelf)
+				continue;
+			float top = float.MinValue, bottom = float.MaxValue;
+			foreach (UIWidget w in child.GetComponentsInChildren<UIWidget>())
+			{
+				float at = 0f;
+				for (Transform t = w.transform; t != child; t = t.parent)
+					at += t.localPosition.y;
+				top = Mathf.Max(top, at + w.height / 2f);
+				bottom = Mathf.Min(bottom, at - w.height / 2f);
+			}
+			if (top < bottom)
+				top = bottom = 0f;
+			child.localPosition = new Vector3(child.localPosition.x, -y - top, child.localPosition.z);
+			y += top - bottom + padding.y;
+		}
+	}
+}
+
+public class UIScrollView : MonoBehaviour
+{
+}
+
+public class UICenterOnClick : MonoBehaviour
+{
+	/// <summary>Moves the nearest vertical scroll view above this item so the item sits at its centre.</summary>
+	public void OnClick()
+	{
+		for (Transform t = transform.parent; t != null; t = t.parent)
+		{
+			if (t.GetComponent<UIScrollView>() == null)
+				continue;
+			Vector3 offset = t.InverseTransformPoint(transform.position);
+			t.localPosition -= new Vector3(0f, offset.y * t.localScale.y, 0f);
+			return;
+		}
+	}
+}

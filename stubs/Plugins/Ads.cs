@@ -1,0 +1,44 @@
+// Stand-in for the publisher's ad SDK (AMEvents.Ad): shows no ads; it logs each interstitial it
+// would show, keeps the banner-off and cross state, and raises CrossClicked when the host taps the
+// cross.
+using System;
+using UnityEngine;
+
+namespace AMEvents
+{
+	public static class Ad
+	{
+		public static event Action CrossClicked;
+		public static bool CrossEnabled { get; private set; }
+
+		public static void EnableCross(bool enable) { CrossEnabled = enable; }
+
+		/// <summary>The player taps the ad's cross; called by the host.</summary>
+		public static void ClickCross() { CrossClicked?.Invoke(); }
+
+		public static class Interstitial
+		{
+			public static int Shown { get; private set; }
+
+			public static void ShowInterstitial()
+			{
+				if (Banner.Disabled)
+					return;
+				Shown++;
+				Debug.Log("[Ad] interstitial");
+			}
+
+			public static void ShowMandatoryInterstitial()
+			{
+				Shown++;
+				Debug.Log("[Ad] mandatory interstitial");
+			}
+		}
+
+		public static class Banner
+		{
+			public static bool Disabled { get; private set; }
+			public static void DisableAd() { Disabled = true; }
+		}
+	}
+}
