@@ -5,6 +5,8 @@ public class AssetBundleAppLoader : MonoBehaviour
     public UI2DSprite progress;
     public UILabel loadingLabel;
     public UILabel progressLabel;
+    public UILabel speedLabel;
+    public UILabel timeLabel;
 
     void Start()
     {
@@ -20,12 +22,16 @@ public class AssetBundleAppLoader : MonoBehaviour
         // disabled loader.
         AssetBundlesLoadManager.loadingProgress += ShowProgressPercent;
         AssetBundlesLoadManager.loadingProgress += ShowProgressLine;
+        AssetBundlesLoadManager.loadingSpeed += ShowSpeed;
+        AssetBundlesLoadManager.loadingTime += ShowTime;
     }
 
     void OnDisable()
     {
         AssetBundlesLoadManager.loadingProgress -= ShowProgressPercent;
         AssetBundlesLoadManager.loadingProgress -= ShowProgressLine;
+        AssetBundlesLoadManager.loadingSpeed -= ShowSpeed;
+        AssetBundlesLoadManager.loadingTime -= ShowTime;
     }
 
     private void ShowProgressPercent(float p)
@@ -37,5 +43,15 @@ public class AssetBundleAppLoader : MonoBehaviour
     private void ShowProgressLine(float p)
     {
         progress.fillAmount = p;
+    }
+
+    private void ShowSpeed(string speed)
+    {
+        speedLabel.text = speed;
+    }
+
+    private void ShowTime(string time)
+    {
+        timeLabel.text = time;
     }
 }

@@ -136,9 +136,10 @@ public class GhostOperator : MonoBehaviour
 		while (catchingNow[GetId(ghost.Obj)]) {
 			yield return new WaitForSeconds (0.1f);
 		}
-		ghost.Deactivate ();
-		// Tells listeners where the ghost vanished and in what colour.
+		// Tells listeners where the ghost vanished and in what colour, while its parts still count
+		// for its position.
 		GameEventManager.SendHide (ghost.Pos, ghost.ObjectColor);
+		ghost.Deactivate ();
 	}
 
 	/// <summary>

@@ -55,12 +55,12 @@ namespace UnityEngine
 		public static readonly List<Exception> Errors = new List<Exception>();
 
 		public static string LoadedScene { get; private set; }
-		public static bool QuitRequested { get; internal set; }
+		public static bool QuitRequested { get; set; }
 		public static int FrameCount { get; private set; }
 
 		public static void RegisterScene(string name, Action build) { scenes[name] = build; }
 
-		internal static IEnumerable<GameObject> Objects() { return objects.FindAll(o => !o.destroyed); }
+		public static List<GameObject> Objects() { return objects.FindAll(o => !o.destroyed); }
 
 		internal static void Register(GameObject go) { objects.Add(go); }
 
@@ -167,6 +167,14 @@ namespace UnityEngine
 				LoadScene(name);
 			}
 			Input.EndFrame();
+		}
+
+		/// <summary>Sends a message to every enabled script, as the engine does for focus and pause.</summary>
+		public static void SendToAll(string message, object arg)
+		{
+			foreach (MonoBehaviour m in behaviours.ToArray())
+				if (m.live)
+					Call(m, message, arg);
 		}
 
 		static void Broadcast(string message)
@@ -318,6 +326,7 @@ namespace UnityEngine
 		static void MarkDestroyed(Transform t)
 		{
 			t.gameObject.destroyed = true;
+			objects.Remove(t.gameObject);
 			foreach (Component c in t.gameObject.components)
 			{
 				c.destroyed = true;

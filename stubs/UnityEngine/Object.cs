@@ -137,6 +137,8 @@ namespace UnityEngine
 			return null;
 		}
 
+		public T[] GetComponents<T>() { return Array.ConvertAll(GetComponents(typeof(T)), c => (T)(object)c); }
+
 		internal Component[] GetComponents(Type type)
 		{
 			return components.FindAll(c => type.IsInstanceOfType(c) && !c.destroyed).ToArray();
