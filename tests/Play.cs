@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -33,6 +35,42 @@ static class Play
 	{
 		foreach (string c in commands)
 			Program.Execute(c);
+	}
+
+	/// <summary>Waits for a ghost that fits, then turns the phone towards it.</summary>
+	public static Ghost AimAtNext(Func<Ghost, bool> which)
+	{
+		for (int i = 0; i < 240; i++)
+		{
+			Ghost g = GhostGenerator._ghosts.FirstOrDefault(x => x.Active && which(x));
+			if (g != null)
+			{
+				Aim(g);
+				return g;
+			}
+			Do("wait 0.5");
+		}
+		throw new InvalidOperationException("No such ghost came out");
+	}
+
+	public static void Aim(Ghost g)
+	{
+		Vector3 d = g.Tr.position - Camera.main.transform.position;
+		float yaw = (float)Math.Atan2(d.x, d.z) * Mathf.Rad2Deg;
+		float pitch = (float)Math.Atan2(d.y, Math.Sqrt(d.x * d.x + d.z * d.z)) * Mathf.Rad2Deg;
+		Do(string.Format(CultureInfo.InvariantCulture, "turn {0} {1}", yaw, pitch));
+	}
+
+	/// <summary>Holds fire on a ghost, following it, for the given seconds.</summary>
+	public static void Fire(Ghost g, float seconds)
+	{
+		Do("press UI/Game/Fire");
+		for (float t = 0f; t < seconds && g.Active; t += 0.1f)
+		{
+			Aim(g);
+			Do("wait 0.1");
+		}
+		Do("release UI/Game/Fire");
 	}
 
 	public static GameObject Find(string path) { return Scenes.Find(path); }
