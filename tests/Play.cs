@@ -22,6 +22,25 @@ static class Play
 		Program.Turn(0f, 0f);
 	}
 
+	/// <summary>Runs the host in a process of its own, as a player starts the game, and returns what it printed.</summary>
+	public static string Host(string args, params string[] commands)
+	{
+		var start = new System.Diagnostics.ProcessStartInfo("dotnet", typeof(Program).Assembly.Location + " " + args + " --fresh")
+		{
+			RedirectStandardInput = true,
+			RedirectStandardOutput = true
+		};
+		using (var p = System.Diagnostics.Process.Start(start))
+		{
+			foreach (string c in commands)
+				p.StandardInput.WriteLine(c);
+			p.StandardInput.Close();
+			string output = p.StandardOutput.ReadToEnd();
+			p.WaitForExit();
+			return output;
+		}
+	}
+
 	/// <summary>Opens a scene again with the same data folder, as a second start of the game.</summary>
 	public static void Restart(string scene)
 	{
