@@ -340,6 +340,8 @@ public static class Scenes
 		styles[1].GetComponent<HellPlayer>().clips = Clips("hell", 2, 60f);
 		styles[2] = With<HeavenPlayer>(Obj("Heaven", music.transform)).GetComponent<AudioSource>();
 		styles[2].GetComponent<HeavenPlayer>().clips = Clips("heaven", 2, 60f);
+		foreach (AudioSource style in styles)
+			style.volume = 0f;
 		music.AddComponent<MusicOperator>().au = styles;
 
 		BuildInterface(cam, camObj, player, background, gunCamera, styles[1]);
