@@ -56,6 +56,7 @@ public static class Program
 		Application.cameraGranted = true;
 		Input.location.isEnabledByUser = false;
 		Scenes.PaidEdition = false;
+		Scenes.PingAddress = null;
 		Scenes.Register();
 		for (int i = 0; i < args.Length; i++)
 			switch (args[i])
@@ -71,6 +72,7 @@ public static class Program
 					Input.location.deviceFix = new LocationInfo { latitude = F(ll[0]), longitude = F(ll[1]) };
 					break;
 				case "--paid": Scenes.PaidEdition = true; break;
+				case "--ping": Scenes.PingAddress = args[++i]; break;
 				case "--seed": UnityEngine.Random.InitState(int.Parse(args[++i])); break;
 				default: throw new ArgumentException("Unknown option " + args[i]);
 			}

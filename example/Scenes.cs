@@ -8,6 +8,8 @@ public static class Scenes
 {
 	/// <summary>Builds the paid edition, whose game scene turns the PaidVersionActivator on.</summary>
 	public static bool PaidEdition;
+	/// <summary>The address the internet check pings, when the run sets one.</summary>
+	public static string PingAddress;
 
 	public static void Register()
 	{
@@ -124,6 +126,13 @@ public static class Scenes
 		return root.transform;
 	}
 
+	static void Checker(GameObject store)
+	{
+		InternetChecker checker = store.AddComponent<InternetChecker>();
+		if (PingAddress != null)
+			checker.pingAddress = PingAddress;
+	}
+
 	static void Common()
 	{
 		Obj("Words", null).AddComponent<Words>();
@@ -138,7 +147,7 @@ public static class Scenes
 		Common();
 		GameObject store = Obj("Store", null);
 		store.AddComponent<Purchaser>();
-		store.AddComponent<InternetChecker>();
+		Checker(store);
 		Obj("ResUnloader", null).AddComponent<ResUnloader>();
 		Transform ui = UiRoot();
 		GameObject loading = Obj("Loading", ui);
@@ -181,7 +190,7 @@ public static class Scenes
 		Common();
 		GameObject store = Obj("Store", null);
 		store.AddComponent<Purchaser>();
-		store.AddComponent<InternetChecker>();
+		Checker(store);
 		store.AddComponent<BannerImpressionShower>();
 
 		// The world: the player, the phone's camera with the guns, the ghosts and the effects.
@@ -378,6 +387,7 @@ public static class Scenes
 		bounds.sight = Sprite("Sight", frame.transform, 0f, 0f, "sight").transform;
 		bounds.sight2 = Sprite("Sight2", frame.transform, 0f, 0f, "sight_dot").transform;
 		Sprite("CatchBar", g, 0f, -150f, "catch_progress").gameObject.AddComponent<CatchProgressor>();
+		Label("AddLabel", g, 0f, 150f).gameObject.AddComponent<AddLabelShower>();
 		Label("Energy", g, 600f, -250f).gameObject.AddComponent<EnergyCountSetter>();
 		Sprite("EnergyLine", g, 600f, -300f, "energy_progress_max@3x").gameObject.AddComponent<EnergyLineDrawer>();
 		Label("GhostCount", g, -600f, 450f).gameObject.AddComponent<GhostCountScript>();
@@ -412,8 +422,8 @@ public static class Scenes
 		money.gameObject.AddComponent<PlasmaGoldVisibility>();
 		GameObject gold = Button("Gold", money.transform, 500f, 480f, "gold_counter");
 		GameObject plasma = Button("Plasma", money.transform, 250f, 480f, "plasma_counter");
-		Label("Count", gold.transform, 0f, 0f);
-		Label("Count", plasma.transform, 0f, 0f);
+		Label("Count", gold.transform, 0f, 0f).gameObject.AddComponent<GoldCountScript>();
+		Label("Count", plasma.transform, 0f, 0f).gameObject.AddComponent<PlasmaCountScript>();
 
 		// The Christmas lights behind the big radar and the alerts.
 		UIPanel lights = Panel("Lights", ui, 0f);
@@ -489,7 +499,11 @@ public static class Scenes
 		data.upgCostGold = Label("UpgradeCostGold", w, 0f, -250f);
 		data.upgCostPlasma = Label("UpgradeCostPlasma", w, 150f, -250f);
 		data.progress = Sprite("UpgradeLevel", w, 0f, -300f, "upgrade_progress");
+		weapons.gameObject.AddComponent<WeaponUpgrader>();
 		GameObject upgrade = Button("Upgrade", w, 0f, -400f, "upgrade_button");
+		upgrade.AddComponent<UpgradeWeaponBut>();
+		GameObject select = Button("Select", w, 400f, -400f, "select_button");
+		select.AddComponent<SelectWeaponBut>().label = Label("Label", select.transform, 0f, 0f);
 		Label("Label", upgrade.transform, 0f, 0f).gameObject.AddComponent<UpgradeText>();
 		data.upgradeButton = upgrade.transform;
 		int[] prices = { 0, 45, 90 };
@@ -628,6 +642,7 @@ public static class Scenes
 
 		Transform upgradePopup = Obj("UpgradePopup", ui).transform;
 		upgradePopup.localScale = Vector3.zero;
+		upgradePopup.gameObject.AddComponent<UpgradeWeaponPopup>();
 		Label("Text", upgradePopup, 0f, 200f).gameObject.AddComponent<DoYuoWantUpgradeText>();
 		data.popupCdUpgrade = Label("CooldownUpgrade", upgradePopup, 0f, 100f);
 		data.popupChUpgrade = Label("ChargesUpgrade", upgradePopup, 0f, 50f);
@@ -641,11 +656,19 @@ public static class Scenes
 
 		Transform exit = Obj("ExitAlert", ui).transform;
 		exit.localScale = Vector3.zero;
+		exit.gameObject.AddComponent<ExitAlert>();
 		Label("Text", exit, 0f, 100f).gameObject.AddComponent<ExitLabelText>();
 		Button("Yes", exit, -200f, -100f, "yes_button").AddComponent<ExitYesBut>();
 		GameObject exitNo = Button("No", exit, 200f, -100f, "no_button");
 		exitNo.AddComponent<ExitNoBut>();
 		Label("Label", exitNo.transform, 0f, 0f).gameObject.AddComponent<NoText>();
+
+		Transform levelUp = Obj("LevelUpAlert", ui).transform;
+		levelUp.gameObject.AddComponent<ShowLevelUpAlert>();
+		Label("Text", levelUp, 0f, 100f).gameObject.AddComponent<LevelUpText>();
+		GameObject levelUpOk = Button("Ok", levelUp, 0f, -150f, "ok_button");
+		levelUpOk.AddComponent<CantCatchAlertOkBut>();
+		Label("Label", levelUpOk.transform, 0f, 0f).gameObject.AddComponent<OkText>();
 
 		Transform wait = Obj("WaitAlert", ui).transform;
 		wait.gameObject.AddComponent<WaitAlert>().root = wait;

@@ -75,6 +75,7 @@ public class GunAttackTrigger : MonoBehaviour {
 		GameEventManager.SendFlash( ghostId, TruePos(GhostGenerator._ghosts[ghostId].Tr), GetWpnId(), true ); // отправляем событие для эффекта поимки призрака
 		Debug.Log("catched!");
 
+        new CheckUserLevel().GhostCountUp( GhostGenerator._ghosts[ghostId].Id );
         GameEventManager.SendGhostId( GhostGenerator._ghosts[ghostId].Id );
 		GameEventManager.SendShowAddLabel( GhostGenerator._ghosts[ghostId].Clss, TruePos(GhostGenerator._ghosts[ghostId].Tr) ); // отправляем событие для отображения появляющейся надписи
 	}

@@ -14,6 +14,10 @@ public class InternetChecker : MonoBehaviour
     private float pingStartTime;
     public static bool internetOn;
     public bool INTERNET;
+    /// <summary>
+    /// The address whose answer tells that the internet is there.
+    /// </summary>
+    public string pingAddress = "http://www.apple.com/";
     private bool isConnected;
     int time;
 
@@ -92,7 +96,7 @@ public class InternetChecker : MonoBehaviour
 
     public IEnumerator ProcessCheckInternetConnection() 
     {
-        WWW www = new WWW("http://www.apple.com/");
+        WWW www = new WWW(pingAddress);
 
         // The request is waited on twice; both routines set the same flag.
         StartCoroutine(WaitForRequest(www));

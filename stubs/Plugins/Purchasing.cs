@@ -1,6 +1,6 @@
 // Stand-in for the engine's in-app purchase module (UnityEngine.Purchasing), a billing service:
 // it initialises with the products the builder added and answers unpaid. A purchase fails and a
-// restore restores nothing, each answered after the frame as a store answers. Only a test's own
+// restore restores nothing, each answered a second later, as a store takes its time. Only a test's own
 // call to UnityPurchasing.ApprovePurchase lets a purchase go through.
 using System;
 using System.Collections;
@@ -135,7 +135,7 @@ namespace UnityEngine.Purchasing
 		{
 			internal readonly IStoreListener listener;
 			readonly ProductCollection collection = new ProductCollection();
-			readonly List<Action> answers = new List<Action>();
+			readonly List<KeyValuePair<float, Action>> answers = new List<KeyValuePair<float, Action>>();
 
 			public Store(IStoreListener listener, ConfigurationBuilder builder)
 			{
@@ -146,9 +146,12 @@ namespace UnityEngine.Purchasing
 
 			void Answer()
 			{
-				foreach (Action a in answers.ToArray())
-					a();
-				answers.Clear();
+				foreach (var a in answers.ToArray())
+					if (Time.time >= a.Key)
+					{
+						answers.Remove(a);
+						a.Value();
+					}
 			}
 
 			public ProductCollection products { get { return collection; } }
@@ -156,10 +159,12 @@ namespace UnityEngine.Purchasing
 
 			public void InitiatePurchase(Product product)
 			{
-				answers.Add(() => listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined));
+				Later(() => listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined));
 			}
 
-			public void RestoreTransactions(Action<bool> callback) { answers.Add(() => callback(true)); }
+			public void RestoreTransactions(Action<bool> callback) { Later(() => callback(true)); }
+
+			void Later(Action answer) { answers.Add(new KeyValuePair<float, Action>(Time.time + 1f, answer)); }
 			public void RegisterPurchaseDeferredListener(Action<Product> callback) { }
 		}
 	}
