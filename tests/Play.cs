@@ -15,6 +15,8 @@ static class Play
 	public static void Start(params string[] args)
 	{
 		Engine.Reset();
+		// A new start of the app: the ad SDK shows ads again.
+		typeof(AMEvents.Ad.Banner).GetProperty("Disabled").SetValue(null, false);
 		Log.Clear();
 		Debug.Sink = Log.Add;
 		string scene = Program.Setup(args.Concat(new[] { "--fresh", "--seed", "7" }).ToArray());
@@ -90,6 +92,16 @@ static class Play
 			Do("wait 0.1");
 		}
 		Do("release UI/Game/Fire");
+	}
+
+	/// <summary>Catches the next ghost that fits, with the current weapon.</summary>
+	public static Ghost Catch(Func<Ghost, bool> which)
+	{
+		Ghost g = AimAtNext(which);
+		Fire(g, 3f);
+		Assert.False(g.Active);
+		Do("wait 0.2");
+		return g;
 	}
 
 	public static GameObject Find(string path) { return Scenes.Find(path); }
