@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 /// <summary>An HTTP server on this machine that answers every request, for the internet check to ping.</summary>
 sealed class LocalServer : IDisposable
 {
-	readonly HttpListener listener = new HttpListener();
+	HttpListener listener;
 	public readonly string Address;
 
 	public LocalServer()
@@ -16,18 +16,24 @@ sealed class LocalServer : IDisposable
 		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
 		probe.Stop();
 		Address = "http://127.0.0.1:" + port + "/";
-		listener.Prefixes.Add(Address);
-		listener.Start();
-		Task.Run(Serve);
 	}
 
-	async Task Serve()
+	public void Start()
 	{
-		while (listener.IsListening)
+		listener = new HttpListener();
+		listener.Prefixes.Add(Address);
+		listener.Start();
+		HttpListener serving = listener;
+		Task.Run(() => Serve(serving));
+	}
+
+	static async Task Serve(HttpListener serving)
+	{
+		while (serving.IsListening)
 		{
 			try
 			{
-				HttpListenerContext c = await listener.GetContextAsync();
+				HttpListenerContext c = await serving.GetContextAsync();
 				byte[] body = System.Text.Encoding.UTF8.GetBytes("ok");
 				c.Response.ContentLength64 = body.Length;
 				c.Response.OutputStream.Write(body, 0, body.Length);
@@ -40,5 +46,9 @@ sealed class LocalServer : IDisposable
 		}
 	}
 
-	public void Dispose() { listener.Stop(); listener.Close(); }
+	public void Dispose()
+	{
+		listener?.Close();
+		listener = null;
+	}
 }
