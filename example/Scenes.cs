@@ -287,8 +287,6 @@ public static class Scenes
 			models[i].AddComponent<MeshRenderer>();
 		}
 		gunCamera.AddComponent<GunModelShow>().weapons = models;
-		RotateChild turn = Obj("Turntable", gunCamera.transform).AddComponent<RotateChild>();
-		turn.child = models[0].transform;
 
 		// The ghosts: one object a kind, tagged "ghost", with a box to be hit and a body to draw.
 		GameObject ghostRoot = Obj("Ghosts", world);
@@ -315,7 +313,6 @@ public static class Scenes
 		}
 		// The woman and child has no place in the generator's list, so her object stays off.
 		ghostObjs[14].SetActive(false);
-		ghostObjs[10].transform.Find("Body").gameObject.AddComponent<PositionRandomizer>();
 		ghostRoot.AddComponent<GhostGenerator>().ghostObjs = ghostObjs;
 		ghostRoot.AddComponent<GhostOperator>();
 
@@ -336,8 +333,10 @@ public static class Scenes
 		flash.prefab = flashes;
 		flash.Weapon3TargetPoint = weapon3Target;
 		effects.AddComponent<HideOperator>().prefab = new[] { puff };
-		Obj("CatchLight", effects.transform).AddComponent<DposGetter>();
-		Follower follower = Obj("Lantern", effects.transform).AddComponent<Follower>();
+		GameObject catchLight = Obj("CatchLight", effects.transform);
+		catchLight.AddComponent<DposGetter>();
+		Obj("Glow", catchLight.transform).AddComponent<PositionRandomizer>();
+		Follower follower = Obj("Lantern", effects.transform, 0f, 2f, 0f).AddComponent<Follower>();
 		follower.target = camObj.transform;
 
 		// Music: one player a style, faded by the music operator; ghost sounds follow the setting.
@@ -478,7 +477,10 @@ public static class Scenes
 		Label("LocationTitle", p, 0f, 0f).gameObject.AddComponent<LocationText>();
 		Label("City", p, 300f, 0f).gameObject.AddComponent<CityText>();
 		Label("GhostsCaught", p, 0f, -100f).gameObject.AddComponent<GhostCaughtText>();
-		Label("Info", p, 0f, -200f).gameObject.AddComponent<InfoText>();
+		GameObject infoBut = Label("Info", p, 0f, -200f).gameObject;
+		infoBut.AddComponent<InfoText>();
+		infoBut.AddComponent<BoxCollider>();
+		infoBut.AddComponent<RotateChild>().child = Sprite("Arrow", infoBut.transform, 100f, 0f, "arrow").transform;
 
 		// Weapons.
 		UIPanel weapons = Panel("Weapons", ui, 0f);

@@ -146,6 +146,7 @@ namespace UnityEngine
 			}
 			Broadcast("Update");
 			AudioSource.Advance(FrameTime);
+			ParticleSystem.Advance(Time.deltaTime);
 			Resume(c => c.waitingOn == null ? c.resumeFrame < FrameCount
 				: c.waitingOn is WaitForSeconds ? Time.time >= c.resumeTime - 1e-5f
 				: c.waitingOn is Coroutine n ? n.done

@@ -300,12 +300,16 @@ namespace UnityEngine
 			public MeshRenderer meshRenderer;
 		}
 
+		static readonly List<ParticleSystem> systems = new List<ParticleSystem>();
 		public float duration = 1f;
 		public float emissionRate = 10f;
 		public Color startColor = Color.white;
 		public bool isPlaying;
 		ShapeModule shapeModule = new ShapeModule();
 		List<Particle> alive = new List<Particle>();
+		float owed;
+
+		public ParticleSystem() { systems.Add(this); }
 
 		public ShapeModule shape { get { return shapeModule; } }
 		public int particleCount { get { return alive.Count; } }
@@ -317,8 +321,17 @@ namespace UnityEngine
 		/// <summary>Emits what the rate gives over t seconds, around this transform.</summary>
 		public void Simulate(float t)
 		{
-			for (int i = 0; i < (int)(emissionRate * t); i++)
+			for (owed += emissionRate * t; owed >= 1f; owed -= 1f)
 				alive.Add(new Particle { position = transform.position + new Vector3(Random.Range(-0.5f, 0.5f), Random.Range(-0.5f, 0.5f), Random.Range(-0.5f, 0.5f)), size = 0.1f });
+		}
+
+		/// <summary>Playing systems emit as game time goes; called once a frame by the engine.</summary>
+		internal static void Advance(float dt)
+		{
+			systems.RemoveAll(p => p.destroyed);
+			foreach (ParticleSystem p in systems.ToArray())
+				if (p.isPlaying && p.gameObject.activeInHierarchy)
+					p.Simulate(dt);
 		}
 
 		public int GetParticles(Particle[] particles)
