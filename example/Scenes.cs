@@ -686,6 +686,7 @@ public static class Scenes
 		back.cantCatchGhostAlert = cantCatch;
 		back.buyUpgradeAlert = upgradePopup;
 		back.exitAlert = exit;
+		back.levelUpAlert = levelUp;
 
 		switcher.game = game;
 		switcher.profile = profile;

@@ -12,6 +12,7 @@ public class HardwareBackButChecker : MonoBehaviour
 	public Transform cantCatchGhostAlert;
 	public Transform buyUpgradeAlert;
 	public Transform exitAlert;
+	public Transform levelUpAlert;
 	private bool alertCalled;
 	private UINames uiName;
 	
@@ -84,6 +85,7 @@ public class HardwareBackButChecker : MonoBehaviour
 		cantCatchGhostAlert.localScale = Vector3.zero;
 		exitAlert.localScale = Vector3.zero;
 		buyUpgradeAlert.localScale = Vector3.zero;
+		levelUpAlert.localScale = Vector3.zero;
 		
 		// The weapons screen hides its gun camera while an alert is open, so it is turned back on
 		// here.

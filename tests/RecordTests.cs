@@ -25,7 +25,8 @@ public class RecordTests
 		Assert.Equal("1/33", Play.Text("UI/Bestiary/Caught"));
 		Assert.False(Play.Shown("UI/Bestiary/NeedCatch"));
 		Assert.True(Play.Shown(Row(g) + "/Key/New"));
-		Play.Do("click UI/LevelUpAlert/Ok", "click UI/Game/Menu/Bestiary", "click " + Row(g) + "/Key");
+		Assert.NotEqual(0f, Play.Find("UI/Bestiary/Scroll").transform.localPosition.y);
+		Play.Do("back", "click UI/Game/Menu/Bestiary", "click " + Row(g) + "/Key");
 		Assert.False(Play.Shown("UI/LevelUpAlert"));
 		Assert.False(Play.Shown(Row(g) + "/Key/New"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Row" + g.Id + "Opened"));
