@@ -3,16 +3,8 @@ using UnityEngine;
 /// <summary>
 /// The exit prompt that the back key opens on the game screen.
 /// </summary>
-public class ExitAlert : MonoBehaviour 
+public class ExitAlert : ScaleAlert 
 {
-	Transform _tr;
-
-	void Start()
-	{
-		_tr = transform;
-		_tr.localScale = Vector3.zero;
-	}
-
 	void OnEnable()
 	{
 		GameEventManager.showExit += Show;
@@ -23,17 +15,5 @@ public class ExitAlert : MonoBehaviour
 	{
 		GameEventManager.showExit -= Show;
 		GameEventManager.closeExit -= Close;
-	}
-
-	void Show()
-	{
-		_tr.localScale = Vector3.one;
-		GameEventManager.SendAlert();
-	}
-
-	void Close()
-	{
-		_tr.localScale = Vector3.zero;
-		GameEventManager.SendNoAlert();
 	}
 }

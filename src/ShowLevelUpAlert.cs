@@ -1,15 +1,10 @@
 using UnityEngine;
 
-public class ShowLevelUpAlert : MonoBehaviour {
-
-	Transform _tr;
-
-	void Start( ) {
-	
-		_tr = transform;
-		Close ();
-
-	}
+/// <summary>
+/// The level-up alert of a new ghost's first catch; its OK button closes it as the can't-catch
+/// alert's does.
+/// </summary>
+public class ShowLevelUpAlert : ScaleAlert {
 
 	void OnEnable( ) {
 	
@@ -23,19 +18,12 @@ public class ShowLevelUpAlert : MonoBehaviour {
 
 	}
 
-	void Show( )
+	protected override void Show( )
 	{
 		// Stays closed while "don't show level-up" is on in the settings.
 		if (PlayerPrefs.GetInt( "DontShowLevelUpAlert" ) == 0)
 		{
-			_tr.localScale = Vector3.one;
-			GameEventManager.SendAlert();
+			base.Show();
 		}
-	}
-
-	void Close( )
-	{
-		_tr.localScale = Vector3.zero;
-		GameEventManager.SendNoAlert( );
 	}
 }

@@ -1,15 +1,10 @@
 using UnityEngine;
 
-public class UpgradeWeaponPopup : MonoBehaviour 
+/// <summary>
+/// The popup that upgrades the shown weapon.
+/// </summary>
+public class UpgradeWeaponPopup : ScaleAlert 
 {
-	Transform _tr;
-
-	void Start()
-	{
-		_tr = transform;
-		_tr.localScale = Vector3.zero;
-	}
-
 	void OnEnable()
 	{
 		GameEventManager.showUpgradeWeapon += Show;
@@ -20,18 +15,5 @@ public class UpgradeWeaponPopup : MonoBehaviour
 	{
 		GameEventManager.showUpgradeWeapon -= Show;
 		GameEventManager.closeUpgradeWeapon -= Close;
-	}
-
-	void Show()
-	{
-		// Shown by scale, like the other alerts, so it stays subscribed.
-		_tr.localScale = Vector3.one;
-		GameEventManager.SendAlert();
-	}
-
-	void Close()
-	{
-		_tr.localScale = Vector3.zero;
-		GameEventManager.SendNoAlert();
 	}
 }
