@@ -107,7 +107,12 @@ public static class Program
 			case "turn": Turn(F(w[1]), F(w[2])); Engine.Step(); break;
 			case "tilt": Input.acceleration = new Vector3(F(w[1]), F(w[2]), F(w[3])); Engine.Step(); break;
 			case "pick": Tastybits.NativeGallery.ImagePicker.chosenFile = Path.GetFullPath(rest); break;
-			case "focus": Engine.SendToAll("OnApplicationFocus", w[1] == "on"); Engine.Step(); break;
+			case "focus":
+				// A phone that loses focus also pauses the app, and resumes it before focus comes back.
+				Engine.SendToAll(w[1] == "on" ? "OnApplicationPause" : "OnApplicationFocus", false);
+				Engine.SendToAll(w[1] == "on" ? "OnApplicationFocus" : "OnApplicationPause", true);
+				Engine.Step();
+				break;
 			case "cross": AMEvents.Ad.ClickCross(); Engine.Step(); break;
 			case "add": Scenes.AddDeveloperScript(w[1]); Engine.Step(); break;
 			case "show": Console.Write(Show(rest)); break;

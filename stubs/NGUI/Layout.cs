@@ -21,8 +21,8 @@ public class UITable : MonoBehaviour
 				float at = 0f;
 				for (Transform t = w.transform; t != child; t = t.parent)
 					at += t.localPosition.y;
-				top = Mathf.Max(top, at + w.height / 2f);
-				bottom = Mathf.Min(bottom, at - w.height / 2f);
+				top = System.Math.Max(top, at + w.height / 2f);
+				bottom = System.Math.Min(bottom, at - w.height / 2f);
 			}
 			if (top < bottom)
 				top = bottom = 0f;

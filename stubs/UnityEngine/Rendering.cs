@@ -61,8 +61,6 @@ namespace UnityEngine
 			pixels = new Color[width * height];
 		}
 
-		public Color GetPixel(int x, int y) { return pixels[y * width + x]; }
-
 		/// <summary>Reads a PNG (8-bit grey, RGB or RGBA, not interlaced) and takes its size.</summary>
 		public bool LoadImage(byte[] data)
 		{
@@ -215,7 +213,6 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material[] sharedMaterials = { new Material() };
 		Material[] own;
 
