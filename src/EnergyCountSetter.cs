@@ -24,10 +24,10 @@ public class EnergyCountSetter : MonoBehaviour
 	
 	void SetCount(float cur, float max, float delta, float cd)
 	{
-		// Negative charge shows as 0; the fraction is shown as a percentage, for example 0.456
-		// shows 45.
+		// Negative charge shows as 0; the share of the maximum is shown as a percentage, for
+		// example 2.28 of 5 shows 45.
 		if(cur < 0) cur = 0;
-		label.text = ((int)(cur * 100f)).ToString();
+		label.text = ((int)(cur / max * 100f)).ToString();
 	}
 	#endregion
 }

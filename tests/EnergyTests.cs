@@ -8,10 +8,10 @@ public class EnergyTests
 	{
 		Play.Start("game");
 		Play.Do("wait 0.5");
-		Assert.Equal("500", Play.Text("UI/Game/Energy"));
+		Assert.Equal("100", Play.Text("UI/Game/Energy"));
 		Play.Do("press UI/Game/Fire", "wait 2");
 		int left = int.Parse(Play.Text("UI/Game/Energy"));
-		Assert.InRange(left, 250, 350);
+		Assert.InRange(left, 50, 70);
 		Assert.Equal("energy_progress_medium@3x", Play.Get<UISprite>("UI/Game/EnergyLine").spriteName);
 		Play.Do("wait 4");
 		Assert.True(Play.Shown("UI/LowPowerAlert"));
@@ -32,6 +32,6 @@ public class EnergyTests
 		Play.Do("wait 1");
 		Assert.False(Play.Shown("UI/LowPowerAlert"));
 		Assert.Equal(Vector3.one, Play.Find("UI/LowPowerAlert/RechargeForGold").transform.localScale);
-		Assert.Equal("500", Play.Text("UI/Game/Energy"));
+		Assert.Equal("100", Play.Text("UI/Game/Energy"));
 	}
 }
