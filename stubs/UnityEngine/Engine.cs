@@ -408,7 +408,7 @@ namespace UnityEngine
 		internal static bool InClone;
 
 		/// <summary>Copies a hierarchy as Instantiate does: fields that point into the copy point to the copy.</summary>
-		internal static GameObject Clone(GameObject original)
+		internal static GameObject Clone(GameObject original, Vector3 position, Quaternion rotation)
 		{
 			var map = new Dictionary<object, object>();
 			InClone = true;
@@ -422,8 +422,8 @@ namespace UnityEngine
 				InClone = false;
 			}
 			copy.name = original.name + "(Clone)";
-			copy.transform.localPosition = original.transform.position;
-			copy.transform.localRotation = original.transform.rotation;
+			copy.transform.localPosition = position;
+			copy.transform.localRotation = rotation;
 			copy.transform.localScale = original.transform.lossyScale;
 			foreach (var pair in map)
 				if (pair.Key is Component src && !(src is Transform))

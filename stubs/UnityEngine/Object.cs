@@ -38,19 +38,20 @@ namespace UnityEngine
 				copy.name = original.name + "(Clone)";
 				return copy;
 			}
-			GameObject clone = Engine.Clone(go);
-			if (original is Component c)
-				return clone.GetComponents(c.GetType())[Array.IndexOf(go.GetComponents(c.GetType()), c)];
-			return clone;
+			return Copy(original, go, go.transform.position, go.transform.rotation);
 		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject go = original as GameObject ?? ((Component)original).gameObject;
-			Object clone = Instantiate(original);
-			GameObject cgo = clone as GameObject ?? ((Component)clone).gameObject;
-			cgo.transform.position = position;
-			cgo.transform.rotation = rotation;
+			return Copy(original, original as GameObject ?? ((Component)original).gameObject, position, rotation);
+		}
+
+		// The copy stands at its place before its scripts wake, and a copied component returns its twin.
+		static Object Copy(Object original, GameObject go, Vector3 position, Quaternion rotation)
+		{
+			GameObject clone = Engine.Clone(go, position, rotation);
+			if (original is Component c)
+				return clone.GetComponents(c.GetType())[Array.IndexOf(go.GetComponents(c.GetType()), c)];
 			return clone;
 		}
 
