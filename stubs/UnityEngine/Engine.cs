@@ -91,7 +91,6 @@ namespace UnityEngine
 			foreach (GameObject go in objects.ToArray())
 				if (!go.destroyed && go.transform.parent == null && !go.keep)
 					DestroyNow(go);
-			objects.RemoveAll(o => o.destroyed);
 			LoadedScene = name;
 			int first = objects.Count;
 			building = true;
