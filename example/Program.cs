@@ -129,7 +129,11 @@ public static class Program
 	public static void Tap(string path, bool press, bool release)
 	{
 		GameObject go = Scenes.Find(path) ?? throw new ArgumentException("No object " + path);
-		if (!go.activeInHierarchy || go.transform.lossyScale.x == 0f)
+		bool faded = false;
+		for (Transform t = go.transform; t != null; t = t.parent)
+			faded |= t.GetComponent<UIPanel>() is UIPanel panel && panel.alpha < 0.001f;
+		// The interface kit lets no tap through to what is hidden, shrunk away or faded out.
+		if (!go.activeInHierarchy || go.transform.lossyScale.x == 0f || faded)
 			throw new ArgumentException(path + " is not on the screen");
 		if (press)
 			go.SendMessage("OnPress", true);

@@ -73,15 +73,14 @@ public static class Scenes
 		return go;
 	}
 
-	static UILabel Label(string name, Transform parent, float x, float y, string text = "")
+	static UILabel Label(string name, Transform parent, float x, float y)
 	{
 		UILabel l = Obj(name, parent, x, y).AddComponent<UILabel>();
-		l.text = text;
 		l.height = 40;
 		return l;
 	}
 
-	static UISprite Sprite(string name, Transform parent, float x, float y, string sprite = "")
+	static UISprite Sprite(string name, Transform parent, float x, float y, string sprite)
 	{
 		UISprite s = Obj(name, parent, x, y).AddComponent<UISprite>();
 		s.spriteName = sprite;
@@ -89,7 +88,7 @@ public static class Scenes
 	}
 
 	/// <summary>A tappable sprite: NGUI sends taps to objects with a collider.</summary>
-	static GameObject Button(string name, Transform parent, float x, float y, string sprite = "")
+	static GameObject Button(string name, Transform parent, float x, float y, string sprite)
 	{
 		GameObject go = Sprite(name, parent, x, y, sprite).gameObject;
 		go.AddComponent<BoxCollider>().size = new Vector3(200f, 100f, 1f);

@@ -50,7 +50,7 @@ public class EffectTests
 		}
 		Assert.True(wiggled);
 		Transform model = Play.Find("UI/Profile/Info/Arrow").transform;
-		Play.Do("click UI/Profile/Info", "wait 0.1");
+		Play.Do("click UI/Game/Menu/Profile", "click UI/Profile/Info", "wait 0.1");
 		Assert.InRange(model.localEulerAngles.z, 271f, 359f);
 		Play.Do("wait 0.3");
 		Assert.Equal(270f, model.localEulerAngles.z, 1);
