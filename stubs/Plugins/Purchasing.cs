@@ -116,6 +116,20 @@ namespace UnityEngine.Purchasing
 	public static class UnityPurchasing
 	{
 		static Store store;
+		// The answers still to come, kept across a new initialisation; the engine asks for them once a frame.
+		static readonly List<KeyValuePair<float, Action>> answers = new List<KeyValuePair<float, Action>>();
+
+		static UnityPurchasing() { Engine.FrameEnded += Answer; }
+
+		static void Answer()
+		{
+			foreach (var a in answers.ToArray())
+				if (Time.time >= a.Key)
+				{
+					answers.Remove(a);
+					a.Value();
+				}
+		}
 
 		public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
 		{
@@ -135,23 +149,11 @@ namespace UnityEngine.Purchasing
 		{
 			internal readonly IStoreListener listener;
 			readonly ProductCollection collection = new ProductCollection();
-			readonly List<KeyValuePair<float, Action>> answers = new List<KeyValuePair<float, Action>>();
 
 			public Store(IStoreListener listener, ConfigurationBuilder builder)
 			{
 				this.listener = listener;
 				collection.all = builder.definitions.ConvertAll(d => new Product { definition = d }).ToArray();
-				Engine.FrameEnded += Answer;
-			}
-
-			void Answer()
-			{
-				foreach (var a in answers.ToArray())
-					if (Time.time >= a.Key)
-					{
-						answers.Remove(a);
-						a.Value();
-					}
 			}
 
 			public ProductCollection products { get { return collection; } }
