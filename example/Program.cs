@@ -24,8 +24,7 @@ public static class Program
 			Console.Error.WriteLine(Usage);
 			return 2;
 		}
-		Engine.LoadScene(scene);
-		Turn(0f, 0f);
+		Open(scene);
 		Console.WriteLine("Scene " + Engine.LoadedScene + ". Commands: wait S, click PATH, press PATH, release PATH, back, turn YAW PITCH, tilt X Y Z, pick FILE, focus on|off, cross, add SCRIPT, show [PATH], prefs, quit");
 		string line;
 		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
@@ -50,7 +49,7 @@ public static class Program
 		string root = GameDataRoot();
 		Application.streamingAssetsPath = Path.Combine(root, "StreamingAssets");
 		Resources.root = Path.Combine(root, "Resources");
-		Application.persistentDataPath = Path.Combine(root, ".gamedata");
+		Application.persistentDataPath = null;
 		WebCamTexture.devices = new[] { new WebCamDevice { name = "Back Camera" } };
 		Application.systemLanguage = SystemLanguage.English;
 		Application.cameraGranted = true;
@@ -76,8 +75,18 @@ public static class Program
 				case "--seed": UnityEngine.Random.InitState(int.Parse(args[++i])); break;
 				default: throw new ArgumentException("Unknown option " + args[i]);
 			}
+		// The paid edition is another app, with saves of its own.
+		Application.persistentDataPath ??= Path.Combine(root, Scenes.PaidEdition ? ".gamedata-paid" : ".gamedata");
 		Directory.CreateDirectory(Application.persistentDataPath);
 		return scene;
+	}
+
+	/// <summary>Opens a scene with the phone held level and runs its first frame, as the engine does before any input.</summary>
+	public static void Open(string scene)
+	{
+		Engine.LoadScene(scene);
+		Turn(0f, 0f);
+		Engine.Step();
 	}
 
 	/// <summary>The folder that holds the game's Resources and StreamingAssets.</summary>
@@ -177,14 +186,20 @@ public static class Program
 		if (t.localScale != Vector3.one)
 			sb.Append(" scale ").Append(t.localScale);
 		sb.Append(" at ").Append(t.localPosition);
+		if (t.localRotation != Quaternion.identity)
+			sb.Append(" turned ").Append(t.localEulerAngles);
 		foreach (Component c in t.gameObject.GetComponents<Component>())
 			switch (c)
 			{
 				case UILabel l: sb.Append(" label \"").Append(l.text.Replace("\n", "\\n")).Append('"').Append(Tint(l.color)); break;
 				case UISprite s: sb.Append(" sprite ").Append(s.spriteName).Append(s.fillAmount != 1f ? " fill " + s.fillAmount.ToString("0.00", CultureInfo.InvariantCulture) : "").Append(Tint(s.color)); break;
 				case UI2DSprite s: sb.Append(" fill ").Append(s.fillAmount.ToString("0.00", CultureInfo.InvariantCulture)); break;
-				case UITexture x: sb.Append(" texture ").Append(x.mainTexture == null ? "none" : x.mainTexture.name + " " + x.mainTexture.width + "x" + x.mainTexture.height).Append(Tint(x.color)); break;
+				case UITexture x: sb.Append(" texture ").Append(x.mainTexture == null ? "none" : x.mainTexture.name + " " + x.mainTexture.width + "x" + x.mainTexture.height).Append(" uv ").Append(x.uvRect).Append(Tint(x.color)); break;
 				case UIPanel p: sb.Append(" alpha ").Append(p.alpha.ToString("0.00", CultureInfo.InvariantCulture)); break;
+				case AudioSource a: sb.Append(" sound ").Append(a.clip == null ? "none" : a.clip.name).Append(a.isPlaying ? " playing" : " stopped").Append(" volume ").Append(a.volume.ToString("0.00", CultureInfo.InvariantCulture)); break;
+				case LineRenderer r: sb.Append(" line of ").Append(r.points.Count).Append(" points"); break;
+				case Camera cam: sb.Append(" viewport ").Append(cam.rect); break;
+				case Animator an: sb.Append(" action ").Append(an.GetInteger("Action")); break;
 			}
 		sb.Append('\n');
 		foreach (Transform child in t)

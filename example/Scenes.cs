@@ -19,11 +19,13 @@ public static class Scenes
 	}
 
 	/// <summary>The developer scripts that the add command puts on a new object in the open scene.</summary>
+	public static readonly string[] DeveloperScripts = { "PlayerPrefsCleaner", "PlayerPrefsDoxepa", "ObjectChecker", "ChanceGenerator", "PartCol", "ResUnloader", "StateSetter" };
+
 	public static GameObject AddDeveloperScript(string script)
 	{
+		if (Array.IndexOf(DeveloperScripts, script) < 0)
+			throw new ArgumentException(script + " is not a developer tool: " + string.Join(", ", DeveloperScripts));
 		Type type = typeof(GameEventManager).Assembly.GetType(script);
-		if (type == null || !typeof(MonoBehaviour).IsAssignableFrom(type))
-			throw new ArgumentException("No script named " + script);
 		GameObject go = new GameObject(script);
 		if (type == typeof(StateSetter))
 			go.AddComponent<Animator>();
@@ -295,7 +297,9 @@ public static class Scenes
 			GameObject g = Obj("Ghost" + (i + 1).ToString("00"), ghostRoot.transform);
 			g.tag = "ghost";
 			g.AddComponent<Animator>();
-			g.AddComponent<BoxCollider>().size = new Vector3(0.8f, 1.8f, 0.8f);
+			BoxCollider hitBox = g.AddComponent<BoxCollider>();
+			hitBox.center = new Vector3(0f, 0.9f, 0f);
+			hitBox.size = new Vector3(0.8f, 1.8f, 0.8f);
 			GameObject body = Obj("Body", g.transform, 0f, 0.9f, 0f);
 			body.transform.localScale = new Vector3(0.6f, 1.6f, 0.4f);
 			SkinnedMeshRendererReturner returner = g.AddComponent<SkinnedMeshRendererReturner>();

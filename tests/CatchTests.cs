@@ -10,6 +10,7 @@ public class CatchTests
 		Play.Start("game");
 		Ghost g = Play.AimAtNext(x => x.Level == 1 && !(x is Ghost19_Lynx));
 		Play.Do("press UI/Game/Fire", "wait 0.6");
+		Assert.Equal(Color.green, Play.Get<UISprite>("UI/Game/Frame/Sight").color);
 		Assert.InRange(Play.Get<UISprite>("UI/Game/CatchBar").fillAmount, 0.2f, 0.95f);
 		Play.Fire(g, 2f);
 		Assert.False(g.Active);

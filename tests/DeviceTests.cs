@@ -47,9 +47,10 @@ public class DeviceTests
 	}
 
 	[Fact]
-	public void ARussianPhoneShowsRussianTexts()
+	public void ARussianPhoneShowsRussianTextsAndTakesATapAsTheFirstCommand()
 	{
-		string shown = Play.Host("game --lang ru", "wait 0.2", "show UI/Profile/Title", "show UI/Weapons/Name", "quit");
+		string shown = Play.Host("game --lang ru", "click UI/Game/Menu/Weapons", "wait 1", "show UI/Profile/Title", "show UI/Weapons", "quit");
+		Assert.Contains("Weapons at (0.0, 0.0, 0.0) alpha 1.00", shown);
 		Assert.Contains("label \"Профиль\"", shown);
 		Assert.Contains("label \"Бластер Охотника\"", shown);
 	}

@@ -41,7 +41,6 @@ public class LoadingTests
 		Application.streamingAssetsPath = assets;
 		Play.Restart("bundles");
 		Engine.Step();
-		Engine.Step();
 		Assert.Contains("Size AssetBundles: 25MB", Play.Log);
 		Assert.Equal("100%", Play.Text("UI/Loading/ProgressLabel"));
 		Assert.EndsWith("B/s", Play.Text("UI/Loading/SpeedLabel"));

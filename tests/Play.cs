@@ -20,8 +20,7 @@ static class Play
 		Log.Clear();
 		Debug.Sink = Log.Add;
 		string scene = Program.Setup(args.Concat(new[] { "--fresh", "--seed", "7" }).ToArray());
-		Engine.LoadScene(scene);
-		Program.Turn(0f, 0f);
+		Program.Open(scene);
 	}
 
 	/// <summary>Runs the host in a process of its own, as a player starts the game, and returns what it printed.</summary>
@@ -48,8 +47,7 @@ static class Play
 	{
 		PlayerPrefs.Save();
 		Engine.Reset();
-		Engine.LoadScene(scene);
-		Program.Turn(0f, 0f);
+		Program.Open(scene);
 	}
 
 	public static void Do(params string[] commands)
@@ -74,9 +72,10 @@ static class Play
 		throw new InvalidOperationException("No such ghost came out");
 	}
 
+	/// <summary>Turns the phone so the sight sits on the ghost's body.</summary>
 	public static void Aim(Ghost g)
 	{
-		Vector3 d = g.Tr.position - Camera.main.transform.position;
+		Vector3 d = g.Tr.TransformPoint(g.Tr.GetComponent<BoxCollider>().center) - Camera.main.transform.position;
 		float yaw = (float)Math.Atan2(d.x, d.z) * Mathf.Rad2Deg;
 		float pitch = (float)Math.Atan2(d.y, Math.Sqrt(d.x * d.x + d.z * d.z)) * Mathf.Rad2Deg;
 		Do(string.Format(CultureInfo.InvariantCulture, "turn {0} {1}", yaw, pitch));

@@ -22,6 +22,7 @@ public class ToolTests
 		Play.Do("wait 0.1");
 		Assert.True(Play.Get<Animator>("World/Ghosts/Ghost01").GetBool("Action"));
 		Play.Do("add PartCol", "add ResUnloader", "wait 0.5");
+		Assert.Throws<System.ArgumentException>(() => Play.Do("add PaidVersionActivator"));
 		Assert.Empty(Engine.Errors);
 	}
 }

@@ -5,8 +5,6 @@ using UnityEngine;
 
 public class UITable : MonoBehaviour
 {
-	public Vector2 padding;
-
 	/// <summary>Places the active children one under another, top down, by their widgets' height.</summary>
 	public void Reposition()
 	{
@@ -27,7 +25,7 @@ public class UITable : MonoBehaviour
 			if (top < bottom)
 				top = bottom = 0f;
 			child.localPosition = new Vector3(child.localPosition.x, -y - top, child.localPosition.z);
-			y += top - bottom + padding.y;
+			y += top - bottom;
 		}
 	}
 }

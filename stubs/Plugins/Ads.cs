@@ -1,5 +1,5 @@
 // Stand-in for the publisher's ad SDK (AMEvents.Ad): shows no ads; it logs each interstitial it
-// would show, keeps the banner-off and cross state, and raises CrossClicked when the host taps the
+// would show, keeps the banner-off state, and raises CrossClicked when the host taps the
 // cross.
 using System;
 using UnityEngine;
@@ -9,28 +9,23 @@ namespace AMEvents
 	public static class Ad
 	{
 		public static event Action CrossClicked;
-		public static bool CrossEnabled { get; private set; }
 
-		public static void EnableCross(bool enable) { CrossEnabled = enable; }
+		public static void EnableCross(bool enable) { }
 
 		/// <summary>The player taps the ad's cross; called by the host.</summary>
 		public static void ClickCross() { CrossClicked?.Invoke(); }
 
 		public static class Interstitial
 		{
-			public static int Shown { get; private set; }
-
 			public static void ShowInterstitial()
 			{
 				if (Banner.Disabled)
 					return;
-				Shown++;
 				Debug.Log("[Ad] interstitial");
 			}
 
 			public static void ShowMandatoryInterstitial()
 			{
-				Shown++;
 				Debug.Log("[Ad] mandatory interstitial");
 			}
 		}

@@ -205,8 +205,6 @@ namespace UnityEngine
 					Engine.EnabledChanged(m);
 			}
 		}
-
-		public bool isActiveAndEnabled { get { return enabledFlag && owner.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
