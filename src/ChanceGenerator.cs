@@ -29,7 +29,7 @@ public class ChanceGenerator : MonoBehaviour {
 				int sum=0;
 				for (int k = 0; k < ghostChances.Length; k++) 
 				{
-					if (randomNum < sum)
+					if (randomNum >= sum)
 						sum += ghostChances [k];
 				}
 

@@ -23,11 +23,11 @@ public class CheckUserLevel
 	public int GetLevel(int newCatchedGhostId = 0)
 	{
 		int levelUnlockedCount = 0;
-		// Level counts distinct ids from 1 to Count-1 caught at least once; repeat catches add
-		// nothing.
-		for (int i = 1; i < GhostGenerator._ghosts.Count; i++)
+		// Level counts the generator's ghosts caught at least once, by their ids; repeat catches
+		// add nothing.
+		for (int i = 0; i < GhostGenerator._ghosts.Count; i++)
 		{
-			if (PlayerPrefs.GetInt("CatchedGhost" + i.ToString(), 0) > 0)
+			if (PlayerPrefs.GetInt("CatchedGhost" + GhostGenerator._ghosts[i].Id.ToString(), 0) > 0)
 			{
 				levelUnlockedCount ++;
             }

@@ -107,6 +107,15 @@ public class Garmoshka : MonoBehaviour
 	
 	void OpenGhost(int ghostId)
 	{
+		StartCoroutine(CenterGhost(ghostId));
+	}
+
+	/// <summary>
+	/// Waits a frame, until the catch is saved and the rows are laid out, then centres the row.
+	/// </summary>
+	IEnumerator CenterGhost(int ghostId)
+	{
+		yield return null;
 		// Ghost ids are 1-based, so id 1 centres row index 0.
 		centerOnClick[ghostId - 1].OnClick();
 	}

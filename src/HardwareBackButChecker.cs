@@ -61,7 +61,7 @@ public class HardwareBackButChecker : MonoBehaviour
 		{
 			if(alertCalled)
 			{
-				NoAlert();
+				GameEventManager.SendNoAlert();
 				CloseAllAlerts();
 			}
 			else

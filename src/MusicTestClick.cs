@@ -6,8 +6,8 @@ public class MusicTestClick : MonoBehaviour {
 
 	void Start( ) {
 	
-		// The button of the saved style starts green; here the unset default is 0.
-		if( PlayerPrefs.GetInt("MusicStyle") == id )
+		// The button of the saved style starts green; unset, it is style 1, as MusicOperator plays.
+		if( PlayerPrefs.GetInt("MusicStyle", 1) == id )
 		{
 			GetComponent<UISprite>().color = Color.green;
 		}else

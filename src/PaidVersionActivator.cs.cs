@@ -2,8 +2,8 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// Applies the ad-free edition: it removes the ad-purchase buttons, rearranges the menu and sets
-/// the NoAds flag.
+/// Applies the ad-free edition: it removes the ad-purchase buttons, rearranges the menu and turns
+/// the ads off.
 /// </summary>
 public class PaidVersionActivator : MonoBehaviour
 {
@@ -21,8 +21,9 @@ public class PaidVersionActivator : MonoBehaviour
 	{
 		HideNoAdsButtons();
         SetButtons();
-        // Other scripts check this flag every half second to move or destroy their elements.
-        PlayerPrefs.SetInt("NoAds", 1);
+        // Turns the ads off now and sets the NoAds flag, which other scripts check every half
+        // second to move or destroy their elements.
+        Purchaser.DisableAd();
 	}
 
 	private void HideNoAdsButtons()

@@ -6,6 +6,9 @@ public class RecordTests
 {
 	static string Row(Ghost g) { return "UI/Bestiary/Scroll/Table/Row" + g.Id; }
 
+	/// <summary>How far a row sits above the centre of the Bestiary screen.</summary>
+	static float Height(Ghost g) { return Play.Find("UI/Bestiary").transform.InverseTransformPoint(Play.Find(Row(g)).transform.position).y; }
+
 	[Fact]
 	public void AFirstCatchOpensTheBestiaryEntryRaisesTheLevelAndShowsTheLevelUpAlert()
 	{
@@ -25,8 +28,9 @@ public class RecordTests
 		Assert.Equal("1/33", Play.Text("UI/Bestiary/Caught"));
 		Assert.False(Play.Shown("UI/Bestiary/NeedCatch"));
 		Assert.True(Play.Shown(Row(g) + "/Key/New"));
-		Assert.NotEqual(0f, Play.Find("UI/Bestiary/Scroll").transform.localPosition.y);
-		Play.Do("back", "click UI/Game/Menu/Bestiary", "click " + Row(g) + "/Key");
+		Assert.InRange(Height(g), -1f, 1f);
+		Play.Do("back", "click UI/Game/Menu/Bestiary", "click " + Row(g) + "/Key", "click " + Row(g) + "/Key");
+		Assert.InRange(Height(g), -1f, 1f);
 		Assert.False(Play.Shown("UI/LevelUpAlert"));
 		Assert.False(Play.Shown(Row(g) + "/Key/New"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Row" + g.Id + "Opened"));
@@ -43,6 +47,17 @@ public class RecordTests
 		Assert.Equal("1", Play.Text("UI/Game/Level"));
 		Assert.False(Play.Shown("UI/LevelUpAlert"));
 		Assert.EndsWith(": [FFFFFFFF]2", Play.Text(Row(g) + "/Info/Count"));
+	}
+
+	[Fact]
+	public void EveryCaughtGhostCountsForTheLevelAsInTheBestiary()
+	{
+		Play.Start("game");
+		PlayerPrefs.SetInt("CatchedGhost34", 1);
+		Play.Restart("game");
+		Play.Catch(x => x.Level == 1 && !(x is Ghost19_Lynx));
+		Assert.Equal("2/33", Play.Text("UI/Bestiary/Caught"));
+		Assert.Equal("2", Play.Text("UI/Game/Level"));
 	}
 
 	[Fact]
@@ -69,6 +84,8 @@ public class RecordTests
 		Assert.True(Play.Shown("UI/ExitAlert"));
 		Play.Do("back");
 		Assert.False(Play.Shown("UI/ExitAlert"));
+		Assert.Equal(1f, Play.Alpha("UI/Money"));
+		Assert.Equal(0f, Play.Alpha("UI/Lights"));
 		Play.Do("click UI/Game/Menu/Shop", "wait 1", "back", "wait 1");
 		Assert.True(Play.Alpha("UI/Game") > 0.99f);
 		Assert.False(Engine.QuitRequested);

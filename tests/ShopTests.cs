@@ -53,9 +53,13 @@ public class ShopTests
 		Assert.Equal(new Vector3(-300f, 209f, 0f), Play.Find("UI/Game/Menu/Profile").transform.localPosition);
 		Assert.Equal("bank_vip_button@3x", Play.Get<UISprite>("UI/CantCatchAlert/Ok").spriteName);
 		Assert.Equal(1, PlayerPrefs.GetInt("NoAds"));
-		Play.Catch(x => x.Level == 1 && !(x is Ghost19_Lynx));
-		Play.Do("wait 2");
-		Assert.Equal("1", Play.Text("UI/Money/Gold/Count"));
+		for (int i = 0; i < 4; i++)
+		{
+			Play.Catch(x => x.Level == 1 && !(x is Ghost19_Lynx));
+			Play.Do("wait 2");
+		}
+		Assert.Equal("4", Play.Text("UI/Money/Gold/Count"));
+		Assert.DoesNotContain("[Ad] interstitial", Play.Log);
 	}
 
 	[Fact]
@@ -65,10 +69,12 @@ public class ShopTests
 		{
 			server.Start();
 			Play.Start("game", "--ping", server.Address);
+			Play.Do("add PlayerPrefsDoxepa");
 			for (int i = 0; i < 6; i++)
 			{
+				// Fired empty at the floor, the gun is recharged for gold before each hunt.
+				Play.Do("turn 0 -80", "press UI/Game/Fire", "wait 6", "release UI/Game/Fire", "click UI/LowPowerAlert/RechargeForGold", "wait 1.5");
 				Play.Catch(x => x.Level == 1 && !(x is Ghost19_Lynx));
-				GameEventManager.SendRestoreCharges();
 				if (Play.Shown("UI/LevelUpAlert"))
 					Play.Do("click UI/LevelUpAlert/Ok");
 			}

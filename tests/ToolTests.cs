@@ -15,8 +15,11 @@ public class ToolTests
 		Assert.Equal(0, PlayerPrefs.GetInt("GoldCount"));
 		Play.Do("add ObjectChecker");
 		Assert.Contains("Error: Object Ghost01 is disabled", Play.Log);
+		// Each line is the top of the band the draw fell in, about as often as the band's weight.
+		Play.Log.Clear();
 		Play.Do("add ChanceGenerator");
-		Assert.Equal(10000, Play.Log.Count(l => l == "0"));
+		foreach (var band in new[] { ("10", 1000), ("35", 2500), ("71", 3600), ("108", 2900) })
+			Assert.InRange(Play.Log.Count(l => l == band.Item1), band.Item2 - 300, band.Item2 + 300);
 		Play.Do("add StateSetter");
 		Play.Get<Animator>("StateSetter").SetBool("Action", true);
 		Play.Do("wait 0.1");

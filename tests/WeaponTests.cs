@@ -64,16 +64,17 @@ public class WeaponTests
 		Assert.Equal("Not enough plasma", Play.Text("UI/Weapons/NotEnough"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Weapon0UpgradeLevel"));
 
-		Play.Do("add PlayerPrefsDoxepa", "click UI/UpgradePopup/Close", "click UI/Weapons/Right", "click UI/Weapons/Select");
+		// With the popup open, the arrows beside it show a weapon not owned, then one at the last level.
+		Play.Do("add PlayerPrefsDoxepa", "click UI/Weapons/Right", "click UI/Weapons/Select");
 		Assert.Equal(0, PlayerPrefs.GetInt("CurrentWeapon"));
-		GameEventManager.SendBuyUpgradeForPlasma();
+		Play.Do("click UI/UpgradePopup/ForPlasma");
 		Assert.Equal(0, PlayerPrefs.GetInt("Weapon1UpgradeLevel"));
 		Assert.Equal(9999, PlayerPrefs.GetInt("PlasmaCount"));
 
 		PlayerPrefs.SetInt("Weapon0UpgradeLevel", 9);
 		Play.Do("click UI/Weapons/Left");
 		Assert.False(Play.Shown("UI/Weapons/Upgrade"));
-		GameEventManager.SendBuyUpgradeForPlasma();
+		Play.Do("click UI/UpgradePopup/ForPlasma");
 		Assert.Equal(9, PlayerPrefs.GetInt("Weapon0UpgradeLevel"));
 		Assert.Equal(9999, PlayerPrefs.GetInt("PlasmaCount"));
 	}

@@ -36,15 +36,16 @@ public class UIScrollView : MonoBehaviour
 
 public class UICenterOnClick : MonoBehaviour
 {
-	/// <summary>Moves the nearest vertical scroll view above this item so the item sits at its centre.</summary>
+	/// <summary>Moves the nearest vertical scroll view above this item so the item sits at the centre of the
+	/// view's panel; an item already there stays.</summary>
 	public void OnClick()
 	{
 		for (Transform t = transform.parent; t != null; t = t.parent)
 		{
 			if (t.GetComponent<UIScrollView>() == null)
 				continue;
-			Vector3 offset = t.InverseTransformPoint(transform.position);
-			t.localPosition -= new Vector3(0f, offset.y * t.localScale.y, 0f);
+			Vector3 offset = t.parent.InverseTransformPoint(transform.position);
+			t.localPosition -= new Vector3(0f, offset.y, 0f);
 			return;
 		}
 	}
