@@ -200,6 +200,7 @@ public static class Program
 				case LineRenderer r: sb.Append(" line of ").Append(r.points.Count).Append(" points"); break;
 				case Camera cam: sb.Append(" viewport ").Append(cam.rect); break;
 				case Animator an: sb.Append(" action ").Append(an.GetInteger("Action")); break;
+				case WebCamProjector w when w.webcamTexture != null: sb.Append(" camera feed ").Append(w.webcamTexture.isPlaying ? "playing" : "stopped"); break;
 			}
 		sb.Append('\n');
 		foreach (Transform child in t)

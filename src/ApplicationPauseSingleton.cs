@@ -6,6 +6,7 @@ public class ApplicationPauseSingleton : MonoBehaviour
     private static bool _pause;
     private static float _previousTimeScale = 1f;
     private static bool _previousAudioListenerPauseState;
+    private static bool _paused;
     private static ApplicationPauseSingleton _instance;
 
     public static ApplicationPauseSingleton Instance 
@@ -55,17 +56,22 @@ public class ApplicationPauseSingleton : MonoBehaviour
     {
         if (_pause || !_focus)
         {
-            // Saved values are never read back, so resume always sets time scale 1 and unpauses
-            // audio.
-            _previousTimeScale = Time.timeScale;
-            _previousAudioListenerPauseState = AudioListener.pause;
+            // Saves the game's values only on the way in, as losing focus and pausing both come
+            // here; resuming puts them back.
+            if (!_paused)
+            {
+                _previousTimeScale = Time.timeScale;
+                _previousAudioListenerPauseState = AudioListener.pause;
+            }
+            _paused = true;
             Time.timeScale = 0;
             AudioListener.pause = true;
         } 
-        else 
+        else if (_paused)
         {
-            Time.timeScale = 1;
-            AudioListener.pause = false;
+            _paused = false;
+            Time.timeScale = _previousTimeScale;
+            AudioListener.pause = _previousAudioListenerPauseState;
         }
     }
 }

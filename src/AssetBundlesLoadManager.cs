@@ -111,8 +111,10 @@ public class AssetBundlesLoadManager : MonoBehaviour
 
             if (www.error == null) {
                 // size.txt holds a byte count; integer division gives whole megabytes, so 25400000
-                // becomes 25 and anything under 1000000 becomes 0. Non-numeric text throws.
-                size = Convert.ToInt32(www.text)/1000000;
+                // becomes 25 and anything under 1000000 becomes 0. Non-numeric text keeps the default.
+                int bytes;
+                if (int.TryParse(www.text, out bytes))
+                    size = bytes/1000000;
                 break;
             }
         }

@@ -3,7 +3,7 @@ using UnityEngine;
 public class AvatarImageReceiver : MonoBehaviour {
 
 	UITexture texture;
-	void Start ()
+	void Awake ()
 	{
 		texture=GetComponent<UITexture> ();
 	}

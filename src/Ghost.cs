@@ -114,7 +114,7 @@ public abstract class Ghost {
         }
     }
 
-	protected void GetObjectToAnimate(GameObject g)
+	public void GetObjectToAnimate(GameObject g)
 	{
 		if (g == _obj) 
 		{

@@ -16,8 +16,8 @@ public class Ghost16_Maidservant : Ghost
 
 
 	/// <summary>
-	/// Unsubscribes only when the garbage collector finalizes the object, so the handler stays
-	/// attached until then.
+	/// GhostGenerator unsubscribes every ghost when it is disabled, so this finds nothing left to
+	/// remove.
 	/// </summary>
 	~Ghost16_Maidservant ()
 	{

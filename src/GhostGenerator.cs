@@ -116,7 +116,10 @@ public class GhostGenerator : MonoBehaviour
 
 	void OnDisable ()
 	{		
-		// Empties the shared list so that enabling again does not add every ghost a second time.
+		// Unsubscribes the ghosts and empties the shared list so that enabling again does not add
+		// every ghost a second time.
+		for (int i = 0; i < _ghosts.Count; i++)
+			GameEventManager.sendGameObject -= _ghosts [i].GetObjectToAnimate;
 		_ghosts.Clear ();
 	}
 }

@@ -23,7 +23,7 @@ public class NoAdsButAnimation : MonoBehaviour
                 left = !left;
                 yield return new WaitForSeconds(delay);
             }
-            _g.transform.localRotation = Quaternion.Euler(Vector3.zero);
+            _g.transform.localRotation = Quaternion.Euler(0f, 0f, startRotZ);
         }
     }
 }

@@ -44,7 +44,7 @@ public class ParticleImploder : MonoBehaviour
             int count = particleSystem.GetParticles(particles);
                 for (int j = 0; j < count; j++)
                 {
-                    particles[UnityEngine.Random.Range(0, count)].position = Vector3.Lerp(particles[UnityEngine.Random.Range(0, count)].position, targetPoint.position, 5.0f * Time.deltaTime);
+                    particles[j].position = Vector3.Lerp(particles[j].position, targetPoint.position, 5.0f * Time.deltaTime);
                     // Particles shrink as they near the target and as frames pass, kept between
                     // 0.1 and size.
                     particles[j].size = Mathf.Clamp(size * ( particles[j].position - targetPoint.position ).sqrMagnitude / i, 0.1f, size);

@@ -48,11 +48,11 @@ public class WeaponRuler : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Called from Update, so the per-tick drain and refill are tied to frame rate, not to the
-	/// fixed step.
+	/// Called each fixed step, so the per-tick drain and refill keep to the fixed step, whatever
+	/// the frame rate.
 	/// </summary>
-	void Update () {
-		// Every weapon ticks each frame, so unequipped weapons keep refilling.
+	void FixedUpdate () {
+		// Every weapon ticks each step, so unequipped weapons keep refilling.
 		weapons[0].FixedUpdate();
 		weapons[1].FixedUpdate();
 		weapons[2].FixedUpdate();

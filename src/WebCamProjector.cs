@@ -28,6 +28,18 @@ public class WebCamProjector : MonoBehaviour {
         webcamTexture.Play();
     }
 
+    void OnEnable()
+    {
+        // The first enable comes before Start, which starts the camera itself.
+        if (webcamTexture != null)
+            webcamTexture.Play();
+    }
+
+    void OnDisable()
+    {
+        webcamTexture.Stop();
+    }
+
     void Update()
     {
         

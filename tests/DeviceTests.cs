@@ -18,6 +18,9 @@ public class DeviceTests
 		Assert.False(Play.Find("CamParent/Main Camera/WebCam").activeSelf);
 		Assert.True(Play.Find("UI/Game/Darkness").activeSelf);
 		Assert.False(Play.Shown("UI/NoCameraAlert"));
+		Assert.False(feed.isPlaying);
+		Play.Do("click UI/Game/CamButton");
+		Assert.True(feed.isPlaying);
 	}
 
 	[Fact]

@@ -32,6 +32,15 @@ public class EffectTests
 		Assert.Equal(ParticleSystemShapeType.SkinnedMeshRenderer == particles.shape.shapeType, g.Tr.GetComponent<SkinnedMeshRendererReturner>().skinned);
 		Assert.True(particles.particleCount > 0);
 		Assert.Equal(Play.Find("CamParent/Main Camera/Gun/OsirisPyramid/TargetPoint").transform, flash.GetComponent<ParticleImploder>().targetPoint);
+		Play.Do("wait 2.5");
+		ParticleSystem.Particle[] before = new ParticleSystem.Particle[particles.particleCount], after = new ParticleSystem.Particle[before.Length];
+		particles.GetParticles(before);
+		Play.Do("wait 0.02");
+		particles.GetParticles(after);
+		Vector3 target = flash.GetComponent<ParticleImploder>().targetPoint.position;
+		// Each particle moves a tenth of its way to the target in a 0.02 s frame.
+		for (int j = 0; j < before.Length; j++)
+			Assert.True(Vector3.Distance(after[j].position, Vector3.Lerp(before[j].position, target, 0.1f)) < 1e-4f);
 		Play.Do("wait 10");
 		Assert.True(flash == null);
 		Assert.Empty(Engine.Errors);

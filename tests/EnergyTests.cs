@@ -34,4 +34,20 @@ public class EnergyTests
 		Assert.Equal(Vector3.one, Play.Find("UI/LowPowerAlert/RechargeForGold").transform.localScale);
 		Assert.Equal("100", Play.Text("UI/Game/Energy"));
 	}
+
+	[Fact]
+	public void AtSixtyFramesASecondFiringDrainsAsFastAsAtTheFixedStep()
+	{
+		Engine.FrameTime = 1f / 60f;
+		try
+		{
+			Play.Start("game");
+			Play.Do("wait 0.5", "press UI/Game/Fire", "wait 2");
+			Assert.InRange(int.Parse(Play.Text("UI/Game/Energy")), 58, 62);
+		}
+		finally
+		{
+			Engine.FrameTime = 0.02f;
+		}
+	}
 }

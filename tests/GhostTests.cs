@@ -26,4 +26,26 @@ public class GhostTests
 		Assert.False(out1[0].Active);
 		Assert.Contains(Scenes.Roots(), t => t.name == "Puff(Clone)" && Vector3.Distance(t.position, out1[0].Tr.position) < 2f);
 	}
+
+	[Fact]
+	public void AGhostActsWhenTheSightMovesOnToItAndOnlyTheOpenGamesGhostsDo()
+	{
+		Play.Start("game");
+		Animator acting = SightFromOneGhostToAnother();
+		Play.Restart("game");
+		SightFromOneGhostToAnother();
+		Assert.InRange(acting.GetInteger("Action"), 1, 9);
+	}
+
+	/// <summary>Aims at a ghost, then at one behind the player, and returns the animator of the ghost that acts.</summary>
+	static Animator SightFromOneGhostToAnother()
+	{
+		Ghost first = Play.AimAtNext(x => true);
+		Play.Do("wait 0.1");
+		Play.AimAtNext(x => Vector3.Dot(x.Tr.position, first.Tr.position) < 0f);
+		Play.Do("wait 0.1");
+		Animator a = GhostGenerator._ghosts.Single(x => x.Tr.GetComponent<Animator>().GetInteger("Action") != 0).Tr.GetComponent<Animator>();
+		Assert.InRange(a.GetInteger("Action"), 1, 9);
+		return a;
+	}
 }

@@ -198,6 +198,7 @@ namespace UnityEngine
 		public WebCamTexture(string deviceName) { this.deviceName = deviceName; }
 
 		public void Play() { isPlaying = true; }
+		public void Stop() { isPlaying = false; }
 	}
 
 	public class Material : Object
