@@ -24,22 +24,22 @@ public class UIViewport : MonoBehaviour
 	{
 		if (topLeft != null && bottomRight != null)
 		{
-				if (topLeft.gameObject.activeInHierarchy == true)
+				if (topLeft.gameObject.activeInHierarchy)
 		{
-			Vector3 vector = sourceCamera.WorldToScreenPoint(topLeft.position);
-			Vector3 vector2 = sourceCamera.WorldToScreenPoint(bottomRight.position);
+			Vector3 topLeftPoint = sourceCamera.WorldToScreenPoint(topLeft.position);
+			Vector3 bottomRightPoint = sourceCamera.WorldToScreenPoint(bottomRight.position);
 			// Viewport rect in 0..1 units, and screen y grows upward, so bottomRight gives the
 			// bottom edge. Corners at (100,700) and (500,300) on a 1000x1000 screen give x 0.1, y
 			// 0.3, size 0.4 by 0.4.
-			Rect rect = new Rect(vector.x / (float)Screen.width, vector2.y / (float)Screen.height, (vector2.x - vector.x) / (float)Screen.width, (vector.y - vector2.y) / (float)Screen.height);
-			float num = fullSize * rect.height;
+			Rect rect = new Rect(topLeftPoint.x / Screen.width, bottomRightPoint.y / Screen.height, (bottomRightPoint.x - topLeftPoint.x) / Screen.width, (topLeftPoint.y - bottomRightPoint.y) / Screen.height);
+			float size = fullSize * rect.height;
 			if (rect != mCam.rect)
 			{
 				mCam.rect = rect;
 			}
-			if (mCam.orthographicSize != num)
+			if (mCam.orthographicSize != size)
 			{
-				mCam.orthographicSize = num;
+				mCam.orthographicSize = size;
 			}
 			// The camera renders only while topLeft is active in the hierarchy.
 			mCam.enabled = true;
