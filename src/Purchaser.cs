@@ -256,7 +256,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
         {
 			GameEventManager.SendUpdateGold(100);
         }
-        else if(pName == purchaseNames[3])//ремув ед
+        else if(pName == purchaseNames[removeAdsID])//ремув ед
         {
             PlayerPrefs.SetInt(playerPrefsNoadsKey, 1);
 			AMEvents.Ad.Banner.DisableAd();
