@@ -165,7 +165,7 @@ public abstract class Ghost {
             k++;
             v += t.position;
         }
-        return v/(float)k;
+        return v/k;
     }
 
     protected virtual void SetObjectColor(bool type)

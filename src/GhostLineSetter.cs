@@ -27,6 +27,6 @@ public class GhostLineSetter : MonoBehaviour
 	{
 		int user_level = new CheckUserLevel().GetLevel(id);
 		// Fill is level over ghost count, e.g. 3 of 12 gives 0.25.
-		sprite.fillAmount = (float)user_level/(float)maxLevels;
+		sprite.fillAmount = (float)user_level/maxLevels;
 	}
 }

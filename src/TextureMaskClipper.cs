@@ -35,7 +35,7 @@ public class TextureMaskClipper : MonoBehaviour {
 	}
 	
 	Vector2 CheckuvWH (bool b) {
-		return b ? new Vector2((float)tex.width / (float)tex.height, 1) : new Vector2(1, (float)tex.height / (float)tex.width);
+		return b ? new Vector2((float)tex.width / tex.height, 1) : new Vector2(1, (float)tex.height / tex.width);
 	}
 	
 	Vector2 CheckuvPosition (Vector2 pos, Vector2 rect) {
