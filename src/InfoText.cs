@@ -4,7 +4,6 @@ public class InfoText : MonoBehaviour
 {
 	void Start () 
     {
-        UILabel infoText = GetComponent<UILabel>();
-        infoText.text = Words.info;
+        GetComponent<UILabel>().text = Words.info;
 	}
 }
