@@ -85,7 +85,6 @@ public class LTBezier
 
     public Vector3 point(float t)
     {
-        Vector3 v3 = bezierPoint(map(t));
-        return v3;
+        return bezierPoint(map(t));
     }
 }

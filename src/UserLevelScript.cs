@@ -20,8 +20,7 @@ public class UserLevelScript : MonoBehaviour {
 	/// The default id of 0 lets Start call this without a ghost id.
 	/// </summary>
 	void CheckLevel(int id = 0) {
-		int val = new CheckUserLevel().GetLevel(id);
-		label.text = val.ToString();
+		label.text = new CheckUserLevel().GetLevel(id).ToString();
 		// The bestiary rows are refreshed every time the level label is.
 		GameEventManager.SendUpdateRowsBestiary();
 	}

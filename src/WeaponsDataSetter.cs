@@ -72,9 +72,8 @@ public class WeaponsDataSetter : MonoBehaviour {
 		upgCostGold.width = digCount * upgCostGold.fontSize / 2;
 	}
 
-	private void UpdateData (int id) {
+	private void UpdateData (int weaponId) {
 
-		int weaponId = id;
 		// The stored level indexes the tables directly, so a value outside 0 to 9 would throw.
 		int upgradeLevel = PlayerPrefs.GetInt("Weapon" + weaponId.ToString() + "UpgradeLevel", 0);
 		cdTime.text = cooldownLevels[weaponId, upgradeLevel].ToString();
@@ -94,9 +93,9 @@ public class WeaponsDataSetter : MonoBehaviour {
 		// Level 9 of 9 fills the bar, and level 3 gives 3 / 9, about 0.33.
 		progress.fillAmount = (float)upgradeLevel / (cooldownLevels.GetLength(1) - 1);
 		// SetPopup reads upgCostPlasma and upgCostGold, so it must run after they have been set.
-		SetPopup(id);
-		SaveCurShowId(id);
-		bool weaponUpgradable = (PlayerPrefs.GetInt("Weapon" + id.ToString()) == 1 && 
+		SetPopup(weaponId);
+		SaveCurShowId(weaponId);
+		bool weaponUpgradable = (PlayerPrefs.GetInt("Weapon" + weaponId.ToString()) == 1 && 
 			upgradeLevel < cooldownLevels.GetLength(1) - 1);
 		// At the maximum level the upgrade button is hidden by scaling it to zero.
 		if (upgradeLevel < cooldownLevels.GetLength(1) - 1) {
@@ -107,9 +106,9 @@ public class WeaponsDataSetter : MonoBehaviour {
 
 		// Weapons 1 and 2 can be bought, so an unowned one shows its buy button in place of the
 		// upgrade button.
-		switch (id) {
+		switch (weaponId) {
 			case 1:
-				if (PlayerPrefs.GetInt("Weapon" + id.ToString()) == 0) {
+				if (PlayerPrefs.GetInt("Weapon" + weaponId.ToString()) == 0) {
 					buyWeaponButton1.localScale = Vector3.one;
 					upgradeButton.localScale = Vector3.zero;
 				} else {
@@ -123,7 +122,7 @@ public class WeaponsDataSetter : MonoBehaviour {
 				buyWeaponButton2.localScale = Vector3.zero;
 			break;
 			case 2:
-				if (PlayerPrefs.GetInt("Weapon" + id.ToString()) == 0) {
+				if (PlayerPrefs.GetInt("Weapon" + weaponId.ToString()) == 0) {
 					buyWeaponButton2.localScale = Vector3.one;
 					upgradeButton.localScale = Vector3.zero;
 				} else {
@@ -149,9 +148,8 @@ public class WeaponsDataSetter : MonoBehaviour {
 		PlayerPrefs.SetInt("CurShowWeapon", curShowId);
 	}
 
-	void SetPopup (int id) {
+	void SetPopup (int weaponId) {
 
-		int weaponId = id;
 		int upgradeLevel = PlayerPrefs.GetInt("Weapon" + weaponId.ToString() + "UpgradeLevel", 0);
 		// Capped at the last level, so at maximum both differences are 0 and the popup shows
 		// nothing.
